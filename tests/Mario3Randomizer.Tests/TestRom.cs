@@ -27,7 +27,6 @@ internal static class TestRom
         Put(rom, 0x3D7BC, "10 20 30 40 50 60 70 80 90 0D 09");
         Put(rom, 0x3B14B, "0C 08 04 05 06 04 05 06 01 02 03 04 02 03 05");
         Put(rom, 0x2D721, "00 01 03 00 04 02 05 02 00 04 03 01 05 01 02 00 01 02");
-        Put(rom, 0x360DE, "08 07 0D 08 07 08 00");
         rom[0x0D36A] = rom[0x1619D] = 0x0C;
         foreach (int[] slot in Module1.fortressSlots.Concat(Module1.shipSlots))
             rom[slot[2]] = 0x17;
