@@ -134,7 +134,7 @@ namespace Mario3Randomizer
 			if (shuffleWorld8Ships.Checked && !shuffleFortresses.Checked) Module1.shuffleWorld8Ships(rom, r);
 			if (randomizeItemBlocks.Checked) Module1.randomizeItemBlocks(rom, r);
 			if (hammerLevels.Checked) Module1.hammerLevels(rom, r);
-			Module1.startTunic(rom, r, startTunic.SelectedIndex);
+			Module1.startTunic(rom, r, startTunic.FindStringExact(startTunic.Text));
 
 			string output = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName.Text)),
 				Path.GetFileNameWithoutExtension(fileName.Text) + "_" + seedNumber + "_" + flagString() + ".nes");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Mario3Randomizer;
 using Xunit;
@@ -24,6 +25,14 @@ public class FormTests
     {
         return Find<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<CheckBox>())
             .Where(c => c.Checked).Select(c => c.Name).OrderBy(n => n).ToArray();
+    }
+
+    /// <summary>
+    /// Types into the edit part of a combo box, as a user does; Mono keeps it in textbox_ctrl.
+    /// </summary>
+    static void TypeInto(ComboBox box, string text)
+    {
+        ((TextBox)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).Text = text;
     }
 
     static MyForm Shown()
@@ -136,10 +145,15 @@ public class FormTests
             Find<TextBox>(form, "seed").Text = "42";
             Find<ComboBox>(form, "startTunic").SelectedIndex = 1;
             ClickPastMessage(form, "button3");
+            Find<TextBox>(form, "seed").Text = "43";
+            TypeInto(Find<ComboBox>(form, "startTunic"), "plum");
+            ClickPastMessage(form, "button3");
         }
         byte[] written = File.ReadAllBytes(Path.Combine(folder, "smb3_42_AAAAA.nes"));
         Assert.Equal(Module1.marioColorOffsets.OrderBy(o => o), TestRom.Changed(rom, written));
         Assert.All(Module1.marioColorOffsets, o => Assert.Equal(0x31, written[o]));
+        byte[] typed = File.ReadAllBytes(Path.Combine(folder, "smb3_43_AAAAA.nes"));
+        Assert.All(Module1.marioColorOffsets, o => Assert.Equal(0x04, typed[o]));
     }
 
     [Fact]
