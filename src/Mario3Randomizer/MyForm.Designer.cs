@@ -324,7 +324,7 @@ namespace Mario3Randomizer
 			this.toolTip1.SetToolTip(this.shuffleWarpZones, "If selected, the pipes in the Warp Zones will take you to different worlds.  (Not" +
         "e:  numbers do not reflect where they\'ll take you)");
 			this.shuffleWarpZones.UseVisualStyleBackColor = true;
-			this.shuffleWarpZones.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.shuffleWarpZones.CheckedChanged += new System.EventHandler(this.shuffleWarpZones_CheckedChanged);
 			// 
 			// removeShipAutoscrollers
 			// 
@@ -394,7 +394,7 @@ namespace Mario3Randomizer
 			this.toolTip1.SetToolTip(this.shuffleWorldOrder, "If selected, the worlds may come up in a different order (note:  world 8 will al" +
         "ways be last)");
 			this.shuffleWorldOrder.UseVisualStyleBackColor = true;
-			this.shuffleWorldOrder.CheckedChanged += new System.EventHandler(this.shuffleWarpZones_CheckedChanged);
+			this.shuffleWorldOrder.CheckedChanged += new System.EventHandler(this.shuffleWorldOrder_CheckedChanged);
 			// 
 			// shuffleCastles
 			// 
@@ -860,7 +860,7 @@ namespace Mario3Randomizer
 			recalculateFlags();
 		}
 
-		private void shuffleWarpZones_CheckedChanged(object sender, EventArgs e)
+		private void shuffleWorldOrder_CheckedChanged(object sender, EventArgs e)
 		{
 			recalculateFlags();
 		}
@@ -930,7 +930,7 @@ namespace Mario3Randomizer
 			recalculateFlags();
 		}
 
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void shuffleWarpZones_CheckedChanged(object sender, EventArgs e)
 		{
 			recalculateFlags();
 		}
