@@ -352,8 +352,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ clv(std.mt* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_974 = false;
+        bool _Ok = false;
 
         try
         {
@@ -362,13 +361,13 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_974 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_974)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -394,8 +393,7 @@ internal unsafe partial class Module1
 
     internal static void /* unsafe */ cmb(std.ml* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_1017 = false;
+        bool _Ok = false;
 
         try
         {
@@ -404,13 +402,13 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_1017 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1017)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -420,8 +418,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cmc(std.mm* _Al, std.hv* _Ptr, std.hv* _Val)
     {
-        std.hv* ___Ptr = _Ptr;
-        bool _Ok_1064 = false;
+        bool _Ok = false;
 
         try
         {
@@ -432,13 +429,13 @@ internal unsafe partial class Module1
                 *((int*)_Ptr + 2) = *((int*)_Val + 2);
             }
 
-            _Ok_1064 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1064)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -709,8 +706,7 @@ internal unsafe partial class Module1
 
     internal static void /* unsafe */ cnr(std.mt* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_1274 = false;
+        bool _Ok = false;
 
         try
         {
@@ -719,13 +715,13 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_1274 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1274)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -820,8 +816,7 @@ internal unsafe partial class Module1
 
     internal static void /* unsafe */ cok(std.mt* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_1358 = false;
+        bool _Ok = false;
 
         try
         {
@@ -830,13 +825,13 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_1358 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1358)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -862,8 +857,7 @@ internal unsafe partial class Module1
 
     internal static void /* unsafe */ con(std.mt* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_1416 = false;
+        bool _Ok = false;
 
         try
         {
@@ -872,21 +866,20 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_1416 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1416)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static void /* unsafe */ coo(std.mv* _Al, std.hv* _Ptr, std.hv* _Val)
     {
-        std.hv* ___Ptr = _Ptr;
-        bool _Ok_1463 = false;
+        bool _Ok = false;
 
         try
         {
@@ -897,13 +890,13 @@ internal unsafe partial class Module1
                 *((int*)_Ptr + 2) = *((int*)_Val + 2);
             }
 
-            _Ok_1463 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1463)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1073,8 +1066,7 @@ internal unsafe partial class Module1
 
     internal static void /* unsafe */ cpu(std.mt* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_1723 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1083,13 +1075,13 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_1723 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1723)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1109,8 +1101,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cpz(std.jb* _Al, std.gz* _Ptr, std.gz* _Val)
     {
-        std.gz* ___Ptr = _Ptr;
-        bool _Ok_1780 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1120,13 +1111,13 @@ internal unsafe partial class Module1
                 *((byte*)_Ptr + 1) = *((byte*)_Val + 1);
             }
 
-            _Ok_1780 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1780)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1137,8 +1128,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cqb(std.ls* _Al, std.ez* _Ptr, std.ez* _Val)
     {
-        std.ez* ___Ptr = _Ptr;
-        bool _Ok_1835 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1150,13 +1140,13 @@ internal unsafe partial class Module1
                 arx(_Ptr, _Val);
             }
 
-            _Ok_1835 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_1835)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1171,8 +1161,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cqd(std.jt* _Al, std.fs* _Ptr, std.fs* _Val)
     {
-        std.fs* ___Ptr = _Ptr;
-        bool _Ok_2017 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1181,13 +1170,13 @@ internal unsafe partial class Module1
                 dbr(_Ptr, _Val);
             }
 
-            _Ok_2017 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_2017)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1197,8 +1186,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cqe(std.jt* _Al, std.fs* _Ptr, std.fs* _Val)
     {
-        std.fs* ___Ptr = _Ptr;
-        bool _Ok_2111 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1207,13 +1195,13 @@ internal unsafe partial class Module1
                 anc(_Ptr, _Val);
             }
 
-            _Ok_2111 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_2111)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1242,8 +1230,7 @@ internal unsafe partial class Module1
 
     internal static void /* unsafe */ cqj(std.mt* _Al, int* _Ptr, int* _Val)
     {
-        int* ___Ptr = _Ptr;
-        bool _Ok_2549 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1252,21 +1239,20 @@ internal unsafe partial class Module1
                 *_Ptr = *_Val;
             }
 
-            _Ok_2549 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_2549)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static void /* unsafe */ cqk(std.mv* _Al, std.hv* _Ptr, std.hv* _Val)
     {
-        std.hv* ___Ptr = _Ptr;
-        bool _Ok_2605 = false;
+        bool _Ok = false;
 
         try
         {
@@ -1277,13 +1263,13 @@ internal unsafe partial class Module1
                 *((int*)_Ptr + 2) = *((int*)_Val + 2);
             }
 
-            _Ok_2605 = true;
+            _Ok = true;
         }
         finally
         {
-            if (!_Ok_2605)
+            if (!_Ok)
             {
-                delete(___Ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
