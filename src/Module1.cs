@@ -5,17 +5,17 @@ internal unsafe partial class Module1
     [global::System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void /* unsafe */ delete(void* p0);
+    internal static extern void /* unsafe */ delete(void* _Ptr);
 
     [global::System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void /* unsafe */ delete(void* p0, void* p1);
+    internal static extern void /* unsafe */ delete(void* _Ptr, void* _Where);
 
     [global::System.Runtime.InteropServices.DllImport("msvcrt", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [global::System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern void* /* unsafe */ memmove(void* p0, void* p1, uint p2);
+    internal static extern void* /* unsafe */ memmove(void* _Dest, void* _Src, uint _Count);
 
     /// <summary>
     /// Rotates [_First,_Last) so the element at _Mid becomes first, in place, by following cycles;
@@ -42,9 +42,8 @@ internal unsafe partial class Module1
         // An empty range leaves _Diff at 0 and is skipped too.
         if (_Diff < _Right && 0 < _Diff)
         {
-            // Each cycle starts one element further left, from _First + gcd - 1 down to _First.
-            // The first pass starts at _First + _Diff, which is one element past the first cycle
-            // start.
+            // Each cycle starts one element further left, from _First + gcd down to _First + 1:
+            // one start for each residue modulo gcd.
             for (int* _Hole = _First + _Diff; 0 < _Diff; --_Diff, --_Hole)
             {
                 int* _Stg = _Hole;
@@ -545,10 +544,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.ea* /* unsafe */ cmz(std.ea* _It)
     {
-        uint _Mask = (uint)*((int*)_It + 1);
-        if (_Mask < 31u)
+        uint _Bit = (uint)*((int*)_It + 1);
+        if (_Bit < 31u)
         {
-            *((int*)_It + 1) = (int)_Mask + 1;
+            *((int*)_It + 1) = (int)_Bit + 1;
         }
         else
         {
@@ -565,10 +564,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.ea* /* unsafe */ cna(std.ea* _It)
     {
-        uint _Mask = (uint)*((int*)_It + 1);
-        if (_Mask != 0u)
+        uint _Bit = (uint)*((int*)_It + 1);
+        if (_Bit != 0u)
         {
-            *((int*)_It + 1) = (int)_Mask - 1;
+            *((int*)_It + 1) = (int)_Bit - 1;
         }
         else
         {
@@ -613,10 +612,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.dl* /* unsafe */ cni(std.dl* _It)
     {
-        uint _Mask = (uint)*((int*)_It + 1);
-        if (_Mask < 31u)
+        uint _Bit = (uint)*((int*)_It + 1);
+        if (_Bit < 31u)
         {
-            *((int*)_It + 1) = (int)_Mask + 1;
+            *((int*)_It + 1) = (int)_Bit + 1;
         }
         else
         {
@@ -632,10 +631,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.dl* /* unsafe */ cnj(std.dl* _It)
     {
-        uint _Mask = (uint)*((int*)_It + 1);
-        if (_Mask != 0u)
+        uint _Bit = (uint)*((int*)_It + 1);
+        if (_Bit != 0u)
         {
-            *((int*)_It + 1) = (int)_Mask - 1;
+            *((int*)_It + 1) = (int)_Bit - 1;
         }
         else
         {
@@ -671,10 +670,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cno(std.dl* _It)
     {
-        uint _Mask = (uint)*((int*)_It + 1);
-        if (_Mask != 0u)
+        uint _Bit = (uint)*((int*)_It + 1);
+        if (_Bit != 0u)
         {
-            *((int*)_It + 1) = (int)_Mask - 1;
+            *((int*)_It + 1) = (int)_Bit - 1;
         }
         else
         {
@@ -688,10 +687,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void /* unsafe */ cnp(std.dl* _It)
     {
-        uint _Mask = (uint)*((int*)_It + 1);
-        if (_Mask < 31u)
+        uint _Bit = (uint)*((int*)_It + 1);
+        if (_Bit < 31u)
         {
-            *((int*)_It + 1) = (int)_Mask + 1;
+            *((int*)_It + 1) = (int)_Bit + 1;
         }
         else
         {
