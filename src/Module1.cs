@@ -487,8 +487,8 @@ internal unsafe partial class Module1
     {
         // The byte count is computed in int. For very large ranges the multiplication could
         // overflow before the cast to uint.
-        var _Count = (int)((int)(_Last - _First) * sizeof(uint));
-        return (uint*)((byte*)memmove(_Dest, _First, (uint)_Count) + (int)_Count);
+        int _Count = (int)(_Last - _First) * sizeof(uint);
+        return (uint*)((byte*)memmove(_Dest, _First, (uint)_Count) + _Count);
     }
 
     internal static uint** /* unsafe */ cmt(uint** _Dest, uint* _Src)
@@ -506,7 +506,7 @@ internal unsafe partial class Module1
         asd(_Ptr, true, 0u);
         if ((__unnamed001 & 1) != 0)
             delete(_Ptr);
-        return (void*)_Ptr;
+        return _Ptr;
     }
 
     /// <summary>
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
         ata(_Ptr);
         if ((__unnamed001 & 1) != 0)
             delete(_Ptr);
-        return (void*)_Ptr;
+        return _Ptr;
     }
 
     /// <summary>
@@ -925,8 +925,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint* /* unsafe */ cox(uint* _First, uint* _Last, uint* _Dest, std.lk *__unnamed003, uint *__unnamed004, std._Scalar_ptr_iterator_tag __unnamed005)
     {
-        var _Count = (int)((int)(_Last - _First) * sizeof(uint));
-        return (uint*)((byte*)memmove(_Dest, _First, (uint)_Count) + (int)_Count);
+        int _Count = (int)(_Last - _First) * sizeof(uint);
+        return (uint*)((byte*)memmove(_Dest, _First, (uint)_Count) + _Count);
     }
 
     /// <summary>
