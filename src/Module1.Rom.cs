@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     internal static byte randomItem(Random r, bool warpless)
     {
         int item = r.Next(1, warpless ? 0x0D : 0x0E);
-        return (byte)(warpless && item == 0x0C ? 0x0D : item);
+        return (byte)(warpless && item == warpWhistle ? 0x0D : item);
     }
 
     /// <summary>
